@@ -1,0 +1,31 @@
+namespace Shared
+
+{
+
+	public enum AIActionTypes : int
+
+	{
+
+		None,
+
+		Say ,
+
+		ActionChain ,
+
+		Cast ,
+
+		Die ,
+
+		CallForHelp ,
+
+		Despawn ,
+
+		SummonCreature ,
+
+		SummonDoodad ,
+
+		EnterBattlefield ,
+
+	}
+
+}

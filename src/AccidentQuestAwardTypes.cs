@@ -1,0 +1,23 @@
+namespace Shared
+
+{
+
+	public enum AccidentQuestAwardTypes : byte
+
+	{
+
+		None,
+
+		FightingSoul,
+
+		SpiritStone,
+
+		BindTreasure,
+
+		LingChiPoint,
+
+		Practice,
+
+	}
+
+}

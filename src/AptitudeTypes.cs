@@ -1,0 +1,19 @@
+namespace Shared
+
+{
+
+
+
+	public enum AptitudeTypes : byte
+
+	{
+
+		Soul = 1,
+
+		Psychic,
+
+		Spirit
+
+	}
+
+}

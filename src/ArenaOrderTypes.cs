@@ -1,0 +1,29 @@
+namespace Shared
+
+{
+
+
+
+    public enum ArenaOrderTypes : byte
+
+    {
+
+        None = 0,
+
+        Invincible,
+
+        Extreme,
+
+        Platinum,
+
+        Gold,
+
+        Silver,
+
+        Bronze,
+
+    }
+
+
+
+}

@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+
+
+    public enum ArenaResuleTypes : byte
+
+    {
+
+        Failed = 0,
+
+        Success,
+
+    }
+
+}

@@ -1,0 +1,23 @@
+namespace Shared
+
+{
+
+
+
+	public enum AutoDungeonObjectiveTypes : int
+
+	{
+
+		KillLocalMob,
+
+		KillCreature,
+
+
+
+		OpenDoor,
+
+		MoveToPosition,
+
+	}
+
+}

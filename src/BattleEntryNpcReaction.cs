@@ -1,0 +1,15 @@
+namespace Shared
+
+{
+
+	public enum BattleEntryNpcReaction : byte
+
+	{
+
+		Defensive,
+
+		Aggresive,
+
+	}
+
+}

@@ -1,0 +1,19 @@
+namespace Shared
+
+{
+
+	public enum BattleResults : byte
+
+	{
+
+		None,
+
+		Draw,
+
+		Lose,
+
+		Win,
+
+	}
+
+}

@@ -1,0 +1,15 @@
+namespace Shared
+
+{
+
+	public enum BindStatuses : byte
+
+	{
+
+		UnBind,
+
+		Bind,
+
+	}
+
+}

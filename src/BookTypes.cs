@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+	public enum BookTypes : byte
+
+	{
+
+		None = 0,
+
+		Spell,
+
+		PetSpell,
+
+	}
+
+}

@@ -1,0 +1,15 @@
+namespace Shared
+
+{
+
+	public enum BoxStateTypes : byte
+
+	{
+
+		Opened,
+
+		Closed,
+
+	}
+
+}

@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+	public enum BubbleMatchTypes : byte
+
+	{
+
+		None,
+
+		First,
+
+		Advanced,
+
+	}
+
+}

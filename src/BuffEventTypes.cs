@@ -1,0 +1,47 @@
+namespace Shared
+
+{
+
+	public enum BuffEventTypes : int
+
+	{
+
+		Turned,
+
+		BasicSpellCasted,
+
+		HostileSpellHitTarget,
+
+		CriticalHit,
+
+
+
+		HositleUnitDie,
+
+		FriendlyUnitDie,
+
+
+
+		MortalStrike,
+
+
+
+		Die,
+
+		Parry,
+
+		Dodge,
+
+
+
+		GetCritHitFromHostileSpell,
+
+		PierceHit,
+
+
+
+		SupportTeammate,
+
+	}
+
+}

@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+	public enum CalculateTypes : byte
+
+	{
+
+		Add = 1,
+
+		Mul,
+
+		Invalid,
+
+	}
+
+}

@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+	public enum CharacterBanStatus : byte
+
+	{
+
+		Normal,
+
+		Kick,
+
+		Ban,
+
+	}
+
+}

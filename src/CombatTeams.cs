@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+	public enum CombatTeams : byte
+
+	{
+
+		Neutral = 0,
+
+		Alpha,
+
+		Bravo,
+
+	}
+
+}

@@ -1,0 +1,15 @@
+namespace Shared
+
+{
+
+	public enum ConditionTypes : int
+
+	{
+
+		UnitLevel = 1,
+
+		HaveWing = 2,
+
+	}
+
+}

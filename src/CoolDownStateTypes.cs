@@ -1,0 +1,21 @@
+namespace Shared
+
+{
+
+	public enum CoolDownStateTypes : byte
+
+	{
+
+		Closed,
+
+		UsedOut,
+
+		RequirePaid,
+
+		Idle,
+
+		CoolDown,
+
+	}
+
+}

@@ -1,0 +1,19 @@
+namespace Shared
+
+{
+
+	public enum CreatureRankTypes : byte
+
+	{
+
+		Normal,
+
+		Elite,
+
+		Boss,
+
+		WorldBoss,
+
+	}
+
+}

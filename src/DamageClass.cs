@@ -1,0 +1,10 @@
+namespace Shared
+{
+	public enum DamageClass : byte
+	{
+		None = 0x00,
+		Physical ,
+		Magic ,
+		Ultimate ,
+	}
+}

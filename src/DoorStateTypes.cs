@@ -1,0 +1,15 @@
+namespace Shared
+
+{
+
+	public enum DoorStateTypes : byte
+
+	{
+
+		Opened,
+
+		Closed,
+
+	}
+
+}

@@ -1,0 +1,25 @@
+namespace Shared
+
+{
+
+
+
+	public enum DungeonDifficultyTypes : int
+
+	{
+
+		Any = -1,
+
+		Normal,
+
+		Elite,
+
+		Hero,
+
+		NightMare,
+
+	}
+
+
+
+}

@@ -1,0 +1,21 @@
+namespace Shared
+
+{
+
+	public enum EquipGenres : byte
+
+	{
+
+		Hat,
+
+		Cloth,
+
+		Pants,
+
+		Shoes,
+
+		Weapon,
+
+	}
+
+}

@@ -1,0 +1,15 @@
+namespace Shared
+
+{
+
+	public enum ExhibitGenres : byte
+
+	{
+
+		None = 0,
+
+		GameObjectInfo,
+
+	}
+
+}

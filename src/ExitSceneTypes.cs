@@ -1,0 +1,9 @@
+namespace Shared
+{
+    public enum ExitSceneTypes : byte
+    {
+        None = 0,
+        Normal,
+        Battle,
+    }
+}

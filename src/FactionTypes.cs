@@ -1,0 +1,17 @@
+namespace Shared
+
+{
+
+	public enum FactionTypes : byte
+
+	{
+
+		None = 0,
+
+		ZiWei,
+
+		PoJun,
+
+	}
+
+}

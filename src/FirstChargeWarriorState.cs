@@ -1,0 +1,19 @@
+namespace Shared
+
+{
+
+	public enum FirstChargeWarriorState : byte
+
+	{
+
+		none,
+
+
+
+		Reachable,
+
+		Awarded,
+
+	}
+
+}

@@ -1,0 +1,11 @@
+using Lidgren.Network;
+namespace Shared.PacketSerializer
+{
+    /// <summary>
+    /// Carries only Guid and Entry.
+    /// </summary>
+    public class NetWarrior : NetGameObject
+    {
+        
+    }
+}
