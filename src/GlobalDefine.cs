@@ -445,7 +445,7 @@ namespace Shared
         public static bool IsTypeOf(ulong guid, GameObjectTypes type)
         {
             uint lowGuid = GetLowPart(guid);
-            return (lowGuid >> 16) == (byte)type;
+            return (byte)(lowGuid >> 24) == (byte)type;
         }
 
         /**
