@@ -21,7 +21,7 @@ namespace Shared.Tests
         public static T RoundTrip<T>(T pkt) where T : Packet
         {
             NetOutgoingMessage sent = pkt.Serialize(new NetOutgoingMessage());
-            var msg = new NetIncomingMessage(sent.Data, sent.LengthBits);
+            NetIncomingMessage msg = Incoming(sent);
             var received = Receive(msg);
             Assert.Equal(sent.LengthBits, msg.Position);
             return Assert.IsType<T>(received);
