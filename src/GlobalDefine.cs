@@ -272,7 +272,7 @@ namespace Shared
                 // of the range.
                 while (randomList.Count < count)
                 {
-                    int randomNum = GetRandom(min, max);
+                    int randomNum = GetRandom(min, max + 1);
                     if (!randomList.Contains(randomNum))
                     {
                         randomList.Add(randomNum);

@@ -36,6 +36,11 @@ namespace Shared.Tests
             Assert.Equal(6, picks.Distinct().Count());
             Assert.All(picks, n => Assert.InRange(n, 1, 20));
             Assert.Equal(new[] { 3, 4, 5 }, GlobalDefine.GetRandoms(3, 5, 4));
+            // A draw covers min to max inclusive, as the all-values branch does.
+            var drawn = new HashSet<int>();
+            for (int i = 0; i < 300; ++i)
+                drawn.UnionWith(GlobalDefine.GetRandoms(10, 12, 2));
+            Assert.Equal(new[] { 10, 11, 12 }, drawn.OrderBy(n => n));
 
             var objects = new List<object> { "a", "b", "c" };
             Assert.Contains(GlobalDefine.CalculateRandomObject(objects), objects);
