@@ -207,7 +207,7 @@ namespace Shared
             // Four bytes from the cryptographic generator are read as an Int32, so the seed can be
             // negative.
             byte[] buffer = new byte[4];
-            RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
+            using RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
             rng.GetBytes(buffer);
             return BitConverter.ToInt32(buffer, 0);
         }
@@ -386,15 +386,15 @@ namespace Shared
                 }
 
                 // Turns weights into consecutive inclusive ranges. For example, weights 3 and 2
-                // give [0,3] and [4,5]. A later item with weight 0 gets an empty range and is
-                // never chosen.
+                // give [0,2] and [3,4]. An item with weight 0 gets an empty range and is never
+                // chosen.
                 List<KeyValuePair<int, int>> weightList = new List<KeyValuePair<int, int>>(list.Count);
                 int count = 0;
                 foreach (KeyValuePair<int, object> item in list)
                 {
                     if (count == 0)
                     {
-                        weightList.Add(new KeyValuePair<int, int>(0, item.Key));
+                        weightList.Add(new KeyValuePair<int, int>(0, item.Key - 1));
                     }
                     else if (count > 0)
                     {
@@ -403,9 +403,9 @@ namespace Shared
 
                     ++count;
                 }
-                // The draw runs from 0 to totalNum, inclusive, to reach the end of the last range.
-                // With weights 3 and 2 it runs from 0 to 5.
-                int randomNum = rnd.Next(0, totalNum + 1);
+                // The draw runs from 0 to totalNum - 1, the end of the last range. With weights 3
+                // and 2 it runs from 0 to 4. When every weight is 0, the first item is returned.
+                int randomNum = rnd.Next(0, totalNum);
                 count = 0;
                 foreach (KeyValuePair<int, int> item in weightList)
                 {
@@ -415,7 +415,7 @@ namespace Shared
                     }
                     ++count;
                 }
-                return list[count].Value;
+                return list[count < list.Count ? count : 0].Value;
                 
             }
 

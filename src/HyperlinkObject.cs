@@ -122,9 +122,9 @@ namespace Shared
             if (parts.Length > 0)
                 res.mode = parts[0];
             if (parts.Length > 1)
-                res.text = parts[1];
+                res.text = res.mode == "1" ? parts[1] : data.Substring(parts[0].Length + 1);
 
-            // Any mode other than "1" keeps only the text.
+            // Any mode other than "1" keeps only the text, which runs to the end, '&' included.
             if (res.mode == "1")
             {   //需要更多参数
                 if (parts.Length > 2)

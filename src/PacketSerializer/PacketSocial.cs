@@ -84,6 +84,8 @@ namespace Shared.PacketSerializer
             SenderGuid = msg.ReadUInt64();
             SenderName = msg.ReadString();
             int len = msg.ReadInt32();
+            if (len > msg.LengthBytes - msg.PositionInBytes)
+                throw new NetException("Element count exceeds message length");
             if (len > 0)
             {
                 ExhibitArgs = new string[len];

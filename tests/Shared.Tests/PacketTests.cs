@@ -145,6 +145,7 @@ namespace Shared.Tests
         [InlineData(Opcodes.CMSG_ITEM_SET_TRAIN_SCHEME, 16)]
         [InlineData(Opcodes.SMSG_INIT_QUESTS, 8)]
         [InlineData(Opcodes.CMSG_SEND_CHAT_MESSAGE, 2)]
+        [InlineData(Opcodes.SMSG_RECEIVE_CHAT_MESSAGE, 19)]
         [InlineData(Opcodes.CMSG_RELATIONSHIP_FRIEND_REQUEST, 1)]
         [InlineData(Opcodes.CMSG_TEAM_FORMATION_SET_HOLDERS, 8)]
         [InlineData(Opcodes.CMSG_REQUEST_WORLDBOSS_STATISTICS_DETAIL, 0)]
@@ -154,7 +155,7 @@ namespace Shared.Tests
             forged.Write((ushort)opcode);
             for (int i = 0; i < bytesBeforeCount; ++i)
                 forged.Write((byte)0);
-            forged.Write(1000);
+            forged.Write(int.MaxValue);
             forged.Write(0UL);
             Assert.Throws<NetException>(() => Wire.Receive(Wire.Incoming(forged)));
         }

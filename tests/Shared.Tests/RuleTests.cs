@@ -46,10 +46,14 @@ namespace Shared.Tests
             Assert.Contains(GlobalDefine.CalculateRandomObject(objects), objects);
             Assert.Null(GlobalDefine.CalculateRandomObject(new List<object>()));
 
-            // A later item of weight 0 has an empty range and is never drawn.
+            // An item of weight 0, first or later, has an empty range and is never drawn.
             var weighted = new List<KeyValuePair<int, object>> { new KeyValuePair<int, object>(5, "a"), new KeyValuePair<int, object>(0, "b") };
-            for (int i = 0; i < 50; ++i)
+            var zeroFirst = new List<KeyValuePair<int, object>> { new KeyValuePair<int, object>(0, "a"), new KeyValuePair<int, object>(5, "b") };
+            for (int i = 0; i < 200; ++i)
+            {
                 Assert.Equal("a", GlobalDefine.CalculateWeightObject(weighted));
+                Assert.Equal("b", GlobalDefine.CalculateWeightObject(zeroFirst));
+            }
             Assert.Equal(-1, GlobalDefine.CalculateWeightObject(null));
 
             var list = Enumerable.Range(0, 30).ToList();
@@ -98,6 +102,8 @@ namespace Shared.Tests
 
             link.SetPlainText("hello");
             Assert.Equal("hello", HyperlinkObject.ParseDataString(link.ToDataString()).ToChatString());
+            link.SetPlainText("fish & chips");
+            Assert.Equal("fish & chips", HyperlinkObject.ParseDataString(link.ToDataString()).ToChatString());
             Assert.Null(HyperlinkObject.ParseDataString("0&hello"));
         }
 
