@@ -150,11 +150,11 @@ namespace Shared.PacketSerializer
 
 
 
-				int len1 = msg.ReadInt32();
+				int openHourCount = msg.ReadInt32();
 
-				dataEntry.openHours = new byte[len1];
+				dataEntry.openHours = new byte[openHourCount];
 
-				for( j = 0 ; j < len1 ; j += 1 )
+				for( j = 0 ; j < openHourCount ; j += 1 )
 
 				{
 
@@ -164,11 +164,11 @@ namespace Shared.PacketSerializer
 
 
 
-				int len2 = msg.ReadInt32();
+				int rewardCount = msg.ReadInt32();
 
-				dataEntry.rewards = new int[len2];
+				dataEntry.rewards = new int[rewardCount];
 
-				for( j = 0 ; j < len2 ; j += 1 )
+				for( j = 0 ; j < rewardCount ; j += 1 )
 
 				{
 
