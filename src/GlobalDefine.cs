@@ -527,8 +527,8 @@ namespace Shared
             // The offset comes from the current machine's time zone at localTime. Machines in
             // different zones produce different results, and the Kind of the input is kept.
             TimeZone tz = TimeZone.CurrentTimeZone;
-            TimeSpan utcTime = tz.GetUtcOffset(localTime);
-            DateTime greenwishTime = localTime - utcTime;
+            TimeSpan utcOffset = tz.GetUtcOffset(localTime);
+            DateTime greenwishTime = localTime - utcOffset;
             return greenwishTime;
         }
 
@@ -537,8 +537,8 @@ namespace Shared
             // Adds the offset that the current machine's zone gives for greenwishTime, so the
             // result depends on where this runs.
             TimeZone tz = TimeZone.CurrentTimeZone;
-            TimeSpan utcTime = tz.GetUtcOffset(greenwishTime);
-            DateTime localTime = greenwishTime + utcTime;
+            TimeSpan utcOffset = tz.GetUtcOffset(greenwishTime);
+            DateTime localTime = greenwishTime + utcOffset;
             return localTime;
         }
 
@@ -557,9 +557,9 @@ namespace Shared
 
         public static int CalculateFixedEnchantSlots(QualityTypes quality)
         {
-            // Numeric quality value minus one, capped at 5. For example, value 3 gives 2 and value
-            // 7 gives 5. The literal 5 is separate from EQUIP_ENCHANT_FIXED_MAX_COUNT.
-            int count = (byte)quality - 1 > 5 ? 5 : (byte)quality - 1;
+            // Numeric quality value minus one, capped at EQUIP_ENCHANT_FIXED_MAX_COUNT (5). For
+            // example, value 3 gives 2 and value 7 gives 5.
+            int count = (byte)quality - 1 > EQUIP_ENCHANT_FIXED_MAX_COUNT ? EQUIP_ENCHANT_FIXED_MAX_COUNT : (byte)quality - 1;
             return count;
         }
 
