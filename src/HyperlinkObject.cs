@@ -133,7 +133,6 @@ namespace Shared
                     res.handlerName = parts[3];
                 if (parts.Length > 4)
                 {
-                    int len = parts.Length - 4;
                     //增加参数（长度不定的参数）
                     res.handlerArgs = parts[4];
                 }

@@ -790,8 +790,7 @@ namespace Shared.PacketSerializer
                 {
                     // A day of 31 lands on the sign bit, which makes the int negative. It still
                     // round-trips because the reader walks exactly 32 bits.
-                    int i = 2 << (checkIn - 1);
-                    calendarValue += i;
+                    calendarValue += 2 << (checkIn - 1);
                 }
             }
             msg.Write(calendarValue);

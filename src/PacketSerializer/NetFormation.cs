@@ -26,7 +26,7 @@ namespace Shared.PacketSerializer
             // Each slot written here takes at least 32 bytes: four ints (16), a ulong (8), at
             // least one byte for the string length, three bytes and two floats (8). That minimum
             // is what ReadCount receives.
-            msg.Write((Int32)slotData.Length);
+            msg.Write(slotData.Length);
             foreach (var slot in slotData)
             {
                 msg.Write(slot.slot);
@@ -40,7 +40,7 @@ namespace Shared.PacketSerializer
                 msg.Write(slot.baseValue);
                 msg.Write(slot.deltaValue);
             }
-            msg.Write((Int32)spells.Length);
+            msg.Write(spells.Length);
             for (int i = 0; i < spells.Length; ++i)
             {
                 msg.Write(spells[i]);
