@@ -25,7 +25,7 @@ namespace Shared.PacketSerializer
     /// The serializer support automatic serialization if the attribute is defined.
     /// </summary>
     /// <remarks>
-    /// Because of Lidgren.Nework's API limitation, the serializer can be only used for Declarative Serialization. If you really are going complex here, you must define your own serializer.
+    /// Because of Lidgren.Network's API limitation, the serializer can be only used for Declarative Serialization. If you really are going complex here, you must define your own serializer.
     /// </remarks>
     public abstract class PacketSerializer
     {
